@@ -65,6 +65,7 @@ public class PressSoundsScript : MonoBehaviour
 
 	public void JamSoundFunction()
 	{
+		audio2.PlayOneShot(jamSound, 1);
 	}
 
 	public void TurnPressOn()

@@ -170,7 +170,7 @@ public class SoundManager : MonoBehaviour {
 
     public void TutorialSpeaks(int clip)
     {
-        
+        tutorialSpeakSource.PlayOneShot(tutorialSpeaks[clip], 1f);
     }
 
 
