@@ -87,11 +87,6 @@ namespace UnityEngine
 		{
 			get { return gameObject.transform; }
 		}
-
-		public T GetComponent<T>() where T : Component
-		{
-			return gameObject.GetComponent<T>();
-		}
 	}
 
 	public class MonoBehaviour : Component
@@ -241,11 +236,11 @@ namespace UnityEngine
 
 	public class ParticleSystem : Component
 	{
-		public bool isPlaying { get; private set; }
-
+		/// <summary>
+		/// Nothing is rendered here.
+		/// </summary>
 		public void Play()
 		{
-			isPlaying = true;
 		}
 	}
 
