@@ -113,9 +113,8 @@ class Program
 			requirements.Add(requirement);
 		}
 
-		void Show(string step)
+		void Show()
 		{
-			Console.WriteLine("-- " + step);
 			Console.WriteLine("   crushing " + GameManager.crushing + ", touchingTop " + GameManager.touchingTop + ", pressing speed " + gameManager.pressingSpeed);
 			Console.WriteLine("   press loop " + press.audio.clip?.name + ", pitch " + press.audio.pitch.ToString("0.##") + ", volume " + press.audio.volume.ToString("0.##"));
 			Console.WriteLine("   alarm lamp state " + press.alarmLampAnimator.parameters.GetValueOrDefault("State") + ", alerts shown: " + (press.topBarAlertHolder.activeSelf ? string.Join(" ", alerts.Where(a => a.activeSelf).Select(a => a.name)) : "none"));
@@ -127,7 +126,7 @@ class Program
 		GameManager.down = true;
 		GameManager.pressure = 1f;
 		Run(0.2f);
-		Show("press down");
+		Show();
 
 		Console.WriteLine("== The can enters the checker; the press speeds up and touches it");
 		checker.SendMessage("OnTriggerEnter2D", itemCollider);
@@ -136,12 +135,12 @@ class Program
 		PressSoundsScript.touchingItem = true;
 		GameManager.isOnPowerSection = true;
 		Run(1f);
-		Show("crushing in the power section");
+		Show();
 
 		Console.WriteLine("== The crusher reaches the top detector, the can leaves the checker");
 		topDetector.SendMessage("OnTriggerEnter2D", crusherCollider);
 		checker.SendMessage("OnTriggerExit2D", itemCollider);
-		Show("crusher at the top");
+		Show();
 
 		Console.WriteLine("== The press is released and its pressure drains");
 		topDetector.SendMessage("OnTriggerExit2D", crusherCollider);
@@ -150,18 +149,18 @@ class Program
 		GameManager.down = false;
 		GameManager.pressure = 0f;
 		Run(1f);
-		Show("press released");
+		Show();
 
 		Console.WriteLine("== The gear wears under 25");
 		Collection.gearDurability = 20f;
 		Run(0.1f);
-		Show("gear worn");
+		Show();
 
 		Console.WriteLine("== The gear is repaired");
 		soundManager.RepairSounds("Gear");
 		Collection.gearDurability = 100f;
 		Run(0.1f);
-		Show("gear repaired");
+		Show();
 
 		Console.WriteLine("== A start reaction");
 		soundManager.PlayRandomStartReaction();
