@@ -129,6 +129,7 @@ class Program
 		Show();
 
 		Console.WriteLine("== The can enters the checker; the press speeds up and touches it");
+		Run(1.9f);
 		checker.SendMessage("OnTriggerEnter2D", itemCollider);
 		gameManager.pressingSpeed = 3f;
 		press.PlayDownSound();

@@ -177,6 +177,7 @@ public class PressSoundsScript : MonoBehaviour
 					//starting sound
 					if (ableToPlayAnnoyingSoundsAgain == 0)
 					{
+						ableToPlayAnnoyingSoundsAgain = 1;
 						audio2.PlayOneShot(startSound, 1);
 					}
 					audio.clip = downSound;
@@ -192,6 +193,7 @@ public class PressSoundsScript : MonoBehaviour
 
 					if (ableToPlayAnnoyingSoundsAgain == 0)
 					{
+						ableToPlayAnnoyingSoundsAgain = 1;
 						audio2.PlayOneShot(startSound, 1);
 					}
 					audio.clip = emptyRun;

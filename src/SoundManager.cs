@@ -231,22 +231,22 @@ public class SoundManager : MonoBehaviour {
         yield return new WaitForSeconds(waitTime);
         if (amount >= 2)
         {
-            audio.PlayOneShot(plop1, 1f);
+            audio.PlayOneShot(plop2, 1f);
             yield return new WaitForSeconds(waitTime);
         }
         if (amount >= 3)
         {
-            audio.PlayOneShot(plop1, 1f);
+            audio.PlayOneShot(plop3, 1f);
             yield return new WaitForSeconds(waitTime);
         }
         if (amount >= 4)
         {
-            audio.PlayOneShot(plop1, 1f);
+            audio.PlayOneShot(plop4, 1f);
             yield return new WaitForSeconds(waitTime);
         }
         if (amount >= 5)
         {
-            audio.PlayOneShot(plop1, 1f);
+            audio.PlayOneShot(plop5, 1f);
             yield return new WaitForSeconds(waitTime);
         }
 

@@ -52,7 +52,7 @@ public class PressSoundsTests : SceneTest
 		GameManager.pressure = 0;
 		Run(0.01f);
 		Assert.Equal("emptyRun", press.audio.clip.name);
-		Assert.Equal(2, Heard("start"));
+		Assert.Equal(1, Heard("start"));
 	}
 
 	[Fact]
@@ -75,7 +75,6 @@ public class PressSoundsTests : SceneTest
 	[Fact]
 	public void EnterCrushSoundWaitsTwoSecondsBeforeRepeating()
 	{
-		GameManager.down = true;
 		GameManager.pressure = 1;
 		GameManager.crushing = true;
 		Run(0.01f);
