@@ -14,7 +14,7 @@ public static class Collection
 	/// <summary>
 	/// True while any part is under 25, the threshold of its alert.
 	/// </summary>
-	public static bool CheckIfAnyPartIsCloseToBrekaing()
+	public static bool CheckIfAnyPartIsCloseToBreaking()
 	{
 		return crusherDurability < 25f || frameDurability < 25f || gearDurability < 25f || tableDurability < 25f || pumpDurability < 25f;
 	}

@@ -30,7 +30,7 @@ public class DataCollection : MonoBehaviour
 	public const string itemsFoodCrushesInArow = "itemsFoodCrushesInArow";
 	public const string itemsHouseCrushesInArowRecord = "itemsHouseCrushesInArowRecord";
 	public const string itemsHouseCrushesInArow = "itemsHouseCrushesInArow";
-	public const string itemsExplosiveCrushesCrushesInArowRecord = "itemsExplosiveCrushesCrushesInArowRecord";
+	public const string itemsExplosiveCrushesInArowRecord = "itemsExplosiveCrushesCrushesInArowRecord";
 	public const string itemsExplosiveCrushesInArow = "itemsExplosiveCrushesInArow";
 	public const string itemsElectronicsCrushesInArowRecord = "itemsElectronicsCrushesInArowRecord";
 	public const string itemsElectronicsCrushesInArow = "itemsElectronicsCrushesInArow";

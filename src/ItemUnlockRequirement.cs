@@ -271,7 +271,7 @@ public class ItemUnlockRequirement : MonoBehaviour
 
 			if (requirementString == "EXPLOSIVESTREAK")
 			{
-				if (DataCollection.GetIntegerData (DataCollection.itemsExplosiveCrushesCrushesInArowRecord) >= requirementAmount)
+				if (DataCollection.GetIntegerData (DataCollection.itemsExplosiveCrushesInArowRecord) >= requirementAmount)
 					unlocked = true;
 				
 				progress = DataCollection.GetIntegerData (DataCollection.itemsExplosiveCrushesInArow);

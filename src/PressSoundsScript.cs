@@ -84,7 +84,7 @@ public class PressSoundsScript : MonoBehaviour
     {
 		// The alarm sound and lamp start once and keep playing; each part alert is then refreshed
 		// every frame against the 25 threshold.
-		if (Collection.CheckIfAnyPartIsCloseToBrekaing() && GameManager.gameOn)
+		if (Collection.CheckIfAnyPartIsCloseToBreaking() && GameManager.gameOn)
 		{
 			if (!audio3.isPlaying)
 			{
