@@ -480,12 +480,12 @@ public class SoundManager : MonoBehaviour {
     {
 
         float itemDura = 100;
-        AudioClip audioC = repairSoundMetal;
+        AudioClip repairClip = repairSoundMetal;
         
         if(item== "Gear")
         {
             itemDura = Collection.gearDurability;
-            audioC = repairSoundMetal;
+            repairClip = repairSoundMetal;
         }
 
         if(item== "Frame")
@@ -495,10 +495,10 @@ public class SoundManager : MonoBehaviour {
             // wood clip.
             if(Collection.currentFrameLevel > 1)
             {
-                audioC = repairSoundMetal;
+                repairClip = repairSoundMetal;
             } else
             {
-                audioC = repairSoundWood;
+                repairClip = repairSoundWood;
             }
 
             
@@ -507,13 +507,13 @@ public class SoundManager : MonoBehaviour {
         if (item == "Pump")
         {
             itemDura = Collection.pumpDurability;
-            audioC = repairSoundMetal;
+            repairClip = repairSoundMetal;
         }
 
         if (item == "Crusher")
         {
             itemDura = Collection.crusherDurability;
-            audioC = repairSoundMetal;
+            repairClip = repairSoundMetal;
         }
 
         if (item == "Table")
@@ -521,24 +521,17 @@ public class SoundManager : MonoBehaviour {
             itemDura = Collection.tableDurability;
             if (Collection.currentTableLevel > 2)
             {
-                audioC = repairSoundMetal;
+                repairClip = repairSoundMetal;
             }
             else
             {
-                audioC = repairSoundWood;
+                repairClip = repairSoundWood;
             }
         }
 
-        float yee = itemDura / 100;
-
-
-        float math1 = 1 - yee;
-
-        float math2 = 1 - (math1 / 2);
-
         // The pitch stays on repairAudiosource and affects anything played on it later.
-        repairAudiosource.pitch = math2;
-        repairAudiosource.PlayOneShot(audioC, 0.7f);
+        repairAudiosource.pitch = 1 - (1 - itemDura / 100) / 2;
+        repairAudiosource.PlayOneShot(repairClip, 0.7f);
     }
 
     public void CurtainShowSoundFunction()
