@@ -73,11 +73,10 @@ public class ItemUnlockRequirement : MonoBehaviour
 					else
 					{
 						//the item is destroyed, so let's get the amount and see how that compares to our requirements
-						int characterAmount = 0;
 						// The saved string holds one character per item, indexed by the item's
 						// position in all objects; that character is converted back to a count, so
 						// the string must be at least as long as that index or this throws.
-						characterAmount = DataCollection.dataInstance.ReturnValueFromCharacters ((PlayerPrefs.GetString ("ItemAmountSave")) [GameManager.gameInstance.GetRequestedItemIndexInAllObjects (item)].ToString ());
+						int characterAmount = DataCollection.dataInstance.ReturnValueFromCharacters ((PlayerPrefs.GetString ("ItemAmountSave")) [GameManager.gameInstance.GetRequestedItemIndexInAllObjects (item)].ToString ());
 
 						// Every listed item must reach requirementAmount on its own, for example
 						// amount 3 with two items needs both to be crushed at least 3 times.
@@ -86,10 +85,9 @@ public class ItemUnlockRequirement : MonoBehaviour
 					}
 				}
 				//we need to display progress here too
-				GameObject temp = requiredItemsToBeCrushed [0];
 				// Progress shows only the first listed item's count, and indexing [0] throws on an
 				// empty list even though the loop above already passed.
-				progress = DataCollection.dataInstance.ReturnValueFromCharacters ((PlayerPrefs.GetString ("ItemAmountSave")) [GameManager.gameInstance.GetRequestedItemIndexInAllObjects (temp)].ToString ());
+				progress = DataCollection.dataInstance.ReturnValueFromCharacters ((PlayerPrefs.GetString ("ItemAmountSave")) [GameManager.gameInstance.GetRequestedItemIndexInAllObjects (requiredItemsToBeCrushed [0])].ToString ());
 				infoString = "CRUSH " + requirementAmount.ToString () + " SPECIFIC ITEMS";
 			}
 
